@@ -176,7 +176,9 @@ namespace GalaxySail
             set
             {
                 // Assigning null removes the section, and nothing happens if the section is
-                // absent. Any other value replaces or adds the whole section dictionary.
+                // absent. Any other value replaces or adds the whole section dictionary. Get
+                // first reads the file or creates the storage, as the two-key indexer does.
+                Get(sectionName);
                 if (value != null) InitStorage[sectionName] = value;
                 else if (Get(sectionName) != null) Remove(sectionName);
             }
