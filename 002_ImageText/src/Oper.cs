@@ -83,13 +83,8 @@ namespace ImageText {
                 return false;
             }
             byte[] header = ReadBytes(image, HeaderSize, null);
-            if (header == null || header[FlagAt] > 1) {
+            if (header == null || header[FlagAt] > 1 || !Slice(header, 0, Magic.Length).SequenceEqual(Magic)) {
                 return false;
-            }
-            for (int i = 0; i < Magic.Length; i++) {
-                if (header[i] != Magic[i]) {
-                    return false;
-                }
             }
             int length = BitConverter.ToInt32(header, LengthAt);
             return length >= 0 && HeaderSize + (long)length <= (long)image.Width * image.Height * 3;
