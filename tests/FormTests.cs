@@ -68,6 +68,20 @@ namespace ImageText.Tests
         }
 
         [Fact]
+        public void PictureOfAOneLineTextCanBeTurnedBackIntoText()
+        {
+            using (MainForm main = new MainForm())
+            {
+                Find<TabControl>(main, "tbcMain").SelectedIndex = 1;
+                main.Show();
+                Application.DoEvents();
+                Find<PictureBox>(main, "picImage").Image = Oper.TextToImage("一行", 600, null);
+                Application.DoEvents();
+                Assert.True(Find<ToolStrip>(main, "tlsImage").Items["btnToText"].Enabled);
+            }
+        }
+
+        [Fact]
         public void ReplaceFormFindsInTurnAndReplacesAll()
         {
             using (MainForm main = new MainForm())

@@ -11,7 +11,8 @@ namespace ImageText {
     /// <summary>
     /// Turns text into a picture that holds it, and back. The bytes are laid into the pixels row
     /// by row, three to a pixel (red, green, blue), with alpha fully opaque, so that a PNG of the
-    /// picture keeps them. The picture starts with a header:
+    /// picture keeps them; it is at least 3 rows tall, the rows past the data left 0. The picture
+    /// starts with a header:
     /// magic "ITXT" (4) | password flag (1) | data length (4) | salt (16) | password check (32) |
     /// content check (32), then the data: the text in UTF-8, or with a password the AES IV (16)
     /// and the text encrypted with a key derived from the password.
@@ -42,7 +43,9 @@ namespace ImageText {
                 passwordCheck = Hash(key);
                 data = Encrypt(data, key);
             }
-            int height = Math.Max(1, (HeaderSize + data.Length + width * 3 - 1) / (width * 3));
+            // At least 3 rows: Mono leaves the border out of an AutoSize picture box, so one of a
+            // 1 or 2 row picture has no client area and never paints.
+            int height = Math.Max(3, (HeaderSize + data.Length + width * 3 - 1) / (width * 3));
             // The bytes of every pixel; those past the data stay 0.
             byte[] bytes = new byte[height * width * 3];
             Magic.CopyTo(bytes, 0);
