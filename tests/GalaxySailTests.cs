@@ -21,6 +21,7 @@ namespace ImageText.Tests
             string path = Path.Combine(dir, "a.ini");
             InitOp ini = new InitOp(path, "gb2312");
             ini["s1", "formula"] = "a=b";
+            ini["s1", "list"] = "a[1]";
             ini["s1", "name"] = "宋体";
             ini.Add("s2", "k", "v");
             ini["s2", "k"] = "changed";
@@ -29,6 +30,7 @@ namespace ImageText.Tests
 
             InitOp read = new InitOp(path, "gb2312");
             Assert.Equal("a=b", read["s1", "formula"]);
+            Assert.Equal("a[1]", read["s1", "list"]);
             Assert.Null(read["s1", "name"]);
             Assert.Equal("changed", read["s2"]["k"]);
             read.Remove("s2");
@@ -63,6 +65,7 @@ namespace ImageText.Tests
             string path = Path.Combine(dir, "bad.ini");
             File.WriteAllText(path, "k=v\r\n[s]\r\n");
             Assert.Throws<Exception>(() => new InitOp(path, "utf-8").ReadInitFile());
+            Assert.Throws<Exception>(() => new InitOp(path, "utf-8")["s"]);
             Assert.Throws<Exception>(() => new InitOp(Path.Combine(dir, "none.ini")).ReadInitFile());
         }
 
@@ -76,6 +79,9 @@ namespace ImageText.Tests
             Assert.Equal(9.5F, read.FontSize);
             Assert.Equal(321, read.ImageWidth);
             Assert.Null(XmlInitOp.ReadFromXml<Setting>(Path.Combine(dir, "none.xml")));
+            File.WriteAllText(path, "<Setting>");
+            Assert.Null(XmlInitOp.ReadFromXml<Setting>(path));
+            Assert.True(XmlInitOp.SaveToXml(new Setting(), path));
         }
     }
 }

@@ -29,10 +29,9 @@ namespace GalaxySail
             {
                 XmlSerializer xs = new XmlSerializer(init.GetType());
                 // FileMode.Create overwrites an existing file. Any failure, including a type
-                // XmlSerializer cannot handle, returns false.
-                System.IO.Stream fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
-                xs.Serialize(fs, init);
-                fs.Close();
+                // XmlSerializer cannot handle, returns false; the file is closed either way.
+                using (System.IO.Stream fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
+                    xs.Serialize(fs, init);
             }
             catch
             {
@@ -47,10 +46,8 @@ namespace GalaxySail
             try
             {
                 XmlSerializer xs = new XmlSerializer(typeof(T));
-                System.IO.Stream fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
-                T t = (T)xs.Deserialize(fs);
-                fs.Close();
-                return t;
+                using (System.IO.Stream fs = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None))
+                    return (T)xs.Deserialize(fs);
             }
             catch
             {
@@ -281,7 +278,9 @@ namespace GalaxySail
                     if (!string.IsNullOrEmpty(s.Trim()))
                     {
                         //判断是否是配置节
-                        if (s.Contains("[") && s.Contains("]"))
+                        // Only a line that starts with '[' is a header, so an item value such as
+                        // "a[1]" stays an item.
+                        if (s.TrimStart().StartsWith("[") && s.Contains("]"))
                         {
                             int si = s.IndexOf('[') + 1;
                             int len = s.IndexOf(']') - si;
@@ -372,6 +371,8 @@ namespace GalaxySail
             }
             else
             {
+                // Text cannot hold a missing store, as the binary form's -1 does.
+                if (dict == null) return false;
                 System.Text.StringBuilder content = new System.Text.StringBuilder();
 
                 //配置节
@@ -425,7 +426,7 @@ namespace GalaxySail
         public void Add(string sectionName, string itemName, string initStr)
         {
             // A missing section is created first, so this only fails when the item name is already
-            // present.
+            // present, or when the file cannot be read.
             Dictionary<string, string> item = Get(sectionName);
             if (item == null) item = Add(sectionName);
             if (Get(sectionName, itemName) != null) throw new Exception("该配置项已存在");
@@ -495,11 +496,9 @@ namespace GalaxySail
         {
             if (InitStorage == null)
             {
-                if (ExistInitFile)
-                {
-                    try { ReadInitFile(); }
-                    catch { InitStorage = new Dictionary<string, Dictionary<string, string>>(); }
-                }
+                // A file that cannot be read throws here, and the storage stays unloaded, so a
+                // later save does not replace the file with an empty store.
+                if (ExistInitFile) ReadInitFile();
                 else InitStorage = new Dictionary<string, Dictionary<string, string>>();
             }
             if (InitStorage.ContainsKey(sectionName))
