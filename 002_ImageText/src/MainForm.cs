@@ -182,8 +182,9 @@ namespace ImageText {
         #region 文本操作
 
         /// <summary>
-        /// Returns false only when the user cancels the save prompt. When opening a file, the text
-        /// is kept, because OpenText replaces it only if a file is actually chosen.
+        /// Returns false when the user cancels the save prompt, or answers Yes and the text is not
+        /// saved. When opening a file, the text is kept, because OpenText replaces it only if a file
+        /// is actually chosen.
         /// </summary>
         private bool NewText(bool isOpenFile) {
             if (txtPlainText.Tag != null) {
@@ -192,7 +193,9 @@ namespace ImageText {
                     case DialogResult.No:
                         break;
                     case DialogResult.Yes:
-                        SaveText();
+                        if (!SaveText()) {
+                            return false;
+                        }
                         break;
                     default:
                         return false;
@@ -217,7 +220,12 @@ namespace ImageText {
                 if (dlgOpen.ShowDialog() == DialogResult.OK) {
                     // Encoding.Default is the system ANSI code page, not UTF-8. SaveText writes
                     // with the same encoding.
-                    txtPlainText.Text = File.ReadAllText(dlgOpen.FileName, Encoding.Default);
+                    try {
+                        txtPlainText.Text = File.ReadAllText(dlgOpen.FileName, Encoding.Default);
+                    } catch {
+                        MessageBox.Show("文本打开失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     txtPlainText.Focus();
                     txtPlainText.SelectionStart = 0;
                     txtPlainText.SelectionLength = 0;
@@ -237,7 +245,12 @@ namespace ImageText {
             dlgSave.Filter = "文本文件(*.txt)|*.txt|所有文件(*.*)|*.*";
             dlgSave.DefaultExt = "txt";
             if (dlgSave.ShowDialog() == DialogResult.OK) {
-                File.WriteAllText(dlgSave.FileName, txtPlainText.Text, Encoding.Default);
+                try {
+                    File.WriteAllText(dlgSave.FileName, txtPlainText.Text, Encoding.Default);
+                } catch {
+                    MessageBox.Show("文本保存失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return false;
+                }
                 txtPlainText.Focus();
                 txtPlainText.Tag = null;
                 return true;
@@ -483,28 +496,36 @@ namespace ImageText {
         }
         /// <summary>
         /// Clears the unsaved flag and any pending password because the picture came from a file.
-        /// Only exceptions raised while decoding are turned into a false result.
+        /// A file that cannot be read or decoded gives a false result.
         /// </summary>
         private bool OpenImageFile(string filePath) {
-            FileStream fs = new FileStream(filePath, FileMode.Open);
+            FileStream fs = null;
             try {
+                fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 // A GIF is redrawn onto a new Bitmap(w, h), which is 32bpp ARGB. The picture box
                 // therefore holds a non-indexed image, and the decoded source can be disposed with
                 // its stream.
                 if (filePath.EndsWith(".gif", StringComparison.CurrentCultureIgnoreCase)) {
                     using (Bitmap b = Image.FromStream(fs) as Bitmap) {
                         Bitmap newImage = new Bitmap(b.Width, b.Height);
-                        Graphics g = Graphics.FromImage(newImage);
-                        g.DrawImage(b, 0, 0);
+                        using (Graphics g = Graphics.FromImage(newImage)) {
+                            g.DrawImage(b, 0, 0);
+                        }
                         picImage.Image = newImage;
                     }
                 } else {
-                    picImage.Image = Image.FromStream(fs);
+                    // The image needs its stream for as long as it lives, so it gets a copy in
+                    // memory and the file can be closed.
+                    MemoryStream ms = new MemoryStream();
+                    fs.CopyTo(ms);
+                    picImage.Image = Image.FromStream(ms);
                 }
             } catch {
                 return false;
             } finally {
-                fs.Close();
+                if (fs != null) {
+                    fs.Close();
+                }
             }
             picImage.Tag = null;
             pwdToImage = string.Empty;
@@ -546,6 +567,7 @@ namespace ImageText {
                     picImage.Image.Save(dlgSave.FileName, System.Drawing.Imaging.ImageFormat.Png);
                 } catch {
                     MessageBox.Show("图片保存失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return false;
                 }
                 pnlImage.Focus();
                 picImage.Tag = null;
