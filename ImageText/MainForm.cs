@@ -133,7 +133,7 @@ namespace ImageText {
                 }
             }
 
-            GalaxySail.XmlInitOp.SaveToXml(setting, GalaxySail.XmlInitOp.Path).ToString();
+            GalaxySail.XmlInitOp.SaveToXml(setting, GalaxySail.XmlInitOp.Path);
             this.Dispose();
         }
         #endregion
@@ -491,8 +491,7 @@ namespace ImageText {
         /// Only the first dropped file is used.
         /// </summary>
         private string GetFileName() {
-            System.Collections.Specialized.StringCollection ss = Clipboard.GetFileDropList();
-            return ss[0];
+            return Clipboard.GetFileDropList()[0];
         }
         /// <summary>
         /// Clears the unsaved flag and any pending password because the picture came from a file.
